@@ -56,12 +56,12 @@ namespace WinBonus
                 foreach (DirectoryInfo subdir in root.GetDirectories())
                 {
                     //显示目录名称
-                    FindFile(root + subdir.ToString() + "\\");
-                    tmrconfig.Items.Add(root + subdir.ToString() + "\\");
+                    FindFile(root + subdir.Name + "\\");
+                    tmrconfig.Items.Add(root + subdir.Name + "\\");
                 }
                 foreach (FileInfo file in root.GetFiles("*.*"))
                 {
-                    tmrconfig.Items.Add(root + file.ToString());
+                    tmrconfig.Items.Add(root + file.Name);
                 }
             }
             catch (Exception e)
@@ -105,7 +105,7 @@ namespace WinBonus
         }
 
         /// <summary>
-        /// Shared by the picture, speed and music buttons. Choices already live in static fields,
+        /// Shared by the picture, data, speed and music buttons. Choices already live in static fields,
         /// so the new main form sees them, and this form is hidden, not closed.
         /// </summary>
         private void btn_commomclick()
@@ -128,6 +128,7 @@ namespace WinBonus
 
         private void btndataconfig_Click(object sender, EventArgs e)
         {
+            this.btn_commomclick();
         }
 
 
@@ -261,7 +262,7 @@ namespace WinBonus
             "10"});
             this.tmrconfig.Location = new System.Drawing.Point(116, 28);
             this.tmrconfig.Name = "tmrconfig";
-            this.tmrconfig.SelectionMode = System.Windows.Forms.SelectionMode.None;
+            this.tmrconfig.SelectionMode = System.Windows.Forms.SelectionMode.One;
             this.tmrconfig.Size = new System.Drawing.Size(120, 88);
             this.tmrconfig.TabIndex = 0;
             this.tmrconfig.SelectedIndexChanged += new System.EventHandler(this.tmrconfig_SelectedIndexChanged);

@@ -43,14 +43,14 @@ namespace WinBonus
                 {
                     //显示目录名称
                     
-                    FindFile(root + subdir.ToString() + "\\");
-                    listBox1.Items.Add(root + subdir.ToString() + "\\");
+                    FindFile(root + subdir.Name + "\\");
+                    listBox1.Items.Add(root + subdir.Name + "\\");
 
                 }
                 foreach (FileInfo file in root.GetFiles("*.*"))
                 {
 
-                    listBox1.Items.Add(root + file.ToString());
+                    listBox1.Items.Add(root + file.Name);
 
                 }
             }
