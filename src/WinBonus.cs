@@ -33,10 +33,10 @@ namespace WinBonus
             {
                 this.BackgroundImage = Image.FromFile(background);
             }
-            // 数据文件每行一个抽奖名单
+            // 数据文件每行一个抽奖名单，空行不算
             if (!String.IsNullOrEmpty(path))
             {
-                names = File.ReadAllLines(path);
+                names = Array.FindAll(File.ReadAllLines(path), line => line.Trim().Length > 0);
             }
             tmrdraw.Interval = common.tmrite;
         }
@@ -80,17 +80,18 @@ namespace WinBonus
         }
 
         /// <summary>
-        /// 打开配置窗体并隐藏主窗体，配置窗体的按钮再新建主窗体返回
+        /// 打开配置窗体并隐藏主窗体，配置窗体的按钮再新建主窗体返回，直接关闭配置窗体则结束程序
         /// </summary>
         private void showconfig(Form config)
         {
+            config.FormClosed += this.WinBonus_FormClosed;
             config.Show();
             this.Visible = false;
         }
 
         private void WinBonus_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // 之前的窗体只是隐藏，关闭主窗体时结束整个程序
+            // 之前的窗体只是隐藏，关闭主窗体或配置窗体时结束整个程序
             Application.Exit();
         }
 

@@ -102,11 +102,16 @@ namespace WinBonus.Tests
             Assert.Contains(winner, names);
             Assert.False(Get<Timer>(w, "tmrdraw").Enabled);
 
-            WinBonus.path = null;
-            WinBonus empty = new WinBonus();
-            empty.Show();
-            Assert.Equal(1, CloseModals(() => Click(Get<Button>(empty, "btnstart"))));
-            Assert.False(Get<Timer>(empty, "tmrdraw").Enabled);
+            // 没选数据文件，或文件里只有空行：只提示，不抽奖
+            File.WriteAllLines("data/blank.txt", new[] { "", " " });
+            foreach (string p in new[] { null, "./data/blank.txt" })
+            {
+                WinBonus.path = p;
+                WinBonus empty = new WinBonus();
+                empty.Show();
+                Assert.Equal(1, CloseModals(() => Click(Get<Button>(empty, "btnstart"))));
+                Assert.False(Get<Timer>(empty, "tmrdraw").Enabled);
+            }
         }
 
         [Fact]
@@ -147,8 +152,12 @@ namespace WinBonus.Tests
             {
                 WinBonus w = new WinBonus();
                 w.Show();
-                Assert.IsType(type, Opened(() => Click(Get<Button>(w, button))));
+                Form config = Opened(() => Click(Get<Button>(w, button)));
+                Assert.IsType(type, config);
                 Assert.False(w.Visible);
+                // 直接关闭配置窗体：隐藏的主窗体也关闭，程序结束
+                config.Close();
+                Assert.Empty(Application.OpenForms);
             }
         }
 
