@@ -78,7 +78,6 @@ namespace WinBonus
        
         private void tmrconfig_SelectedIndexChanged(object sender, EventArgs e)
         {
-            common cmm = new common();
             try
             {
                 // Item text is a whole number from "10" to "130", e.g. "90" gives 90. Text that
